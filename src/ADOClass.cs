@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using ErrorResumer;
 using DorvoNo.Properties;
 using Microsoft.VisualBasic;
 using System.Data;
@@ -45,7 +44,10 @@ namespace DorvoNo
             
             DataSet fields = new DataSet();
             con.ConnectionString = connectionstring;
-            OleDbDataAdapter adapter = new OleDbDataAdapter(SQLStatement, con);
+            cmd.CommandText = SQLStatement;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = con;
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             // Fill opens the connection itself when it is closed and closes it again afterwards.
             adapter.Fill(fields);
             con.Close();
@@ -55,7 +57,10 @@ namespace DorvoNo
         {
             DataTable dt = new DataTable();
             con.ConnectionString = connectionstring;
-            OleDbDataAdapter adapter = new OleDbDataAdapter(SQLStatement, con);
+            cmd.CommandText = SQLStatement;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = con;
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             adapter.Fill(dt);
             con.Close();
             return dt;
@@ -66,7 +71,10 @@ namespace DorvoNo
             
             DataTable fields = new DataTable();
             con.ConnectionString = connectionstring;
-            OleDbDataAdapter adapter = new OleDbDataAdapter(SQLStatement, con);
+            cmd.CommandText = SQLStatement;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = con;
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             adapter.Fill(fields);
             
             // Any returned row counts as existing, so the query only needs to match, not count.

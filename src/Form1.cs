@@ -1,5 +1,8 @@
 using System;
+using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.IO.Compression;
@@ -32,6 +35,37 @@ namespace DorvoNo
                     ColorSpecialcharacters(")",this.richTextBox3);
                     Colorcomment("--", this.richTextBox3);
                 }
+        }
+
+        string[] SQLkeywords = { "SELECT", "DISTINCT", "FROM", "WHERE", "AND", "OR", "NOT", "NULL", "IS",
+            "IN", "LIKE", "BETWEEN", "EXISTS", "AS", "JOIN", "INNER", "LEFT", "RIGHT", "OUTER", "ON",
+            "GROUP", "ORDER", "BY", "HAVING", "ASC", "DESC", "UNION", "ALL", "TOP", "INSERT", "INTO",
+            "VALUES", "UPDATE", "SET", "DELETE", "CREATE", "ALTER", "DROP", "TABLE", "VIEW", "INDEX",
+            "PRIMARY", "KEY", "CASE", "WHEN", "THEN", "ELSE", "END", "COUNT", "SUM", "AVG", "MIN", "MAX" };
+
+        private void ColorKeyWords(string keyword, RichTextBox box)
+        {
+            ColorMatches(@"\b" + Regex.Escape(keyword) + @"\b", box, Color.Blue);
+        }
+
+        private void ColorSpecialcharacters(string text, RichTextBox box)
+        {
+            ColorMatches(Regex.Escape(text), box, Color.Red);
+        }
+
+        private void Colorcomment(string marker, RichTextBox box)
+        {
+            // "." stops at a line break, so each comment runs to the end of its own line.
+            ColorMatches(Regex.Escape(marker) + ".*", box, Color.Green);
+        }
+
+        private void ColorMatches(string pattern, RichTextBox box, Color color)
+        {
+            foreach (Match match in Regex.Matches(box.Text, pattern, RegexOptions.IgnoreCase))
+            {
+                box.Select(match.Index, match.Length);
+                box.SelectionColor = color;
+            }
         }
  
 
@@ -74,6 +108,20 @@ namespace DorvoNo
                 directory = GetURL(directory[0]);
             }
         }
+    }
+
+    private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
+    {
+        OpenFileDialog dialog = new OpenFileDialog();
+        dialog.Filter = "Backup (*.zip)|*.zip";
+        if (dialog.ShowDialog() != DialogResult.OK)
+            return;
+        if (Directory.Exists(Application.StartupPath + @"\backup.zip"))
+            Directory.Delete(Application.StartupPath + @"\backup.zip", true);
+        ZipFile.ExtractToDirectory(dialog.FileName, Application.StartupPath + @"\backup.zip");
+        copyfiles();
+        this.label14.Text = "Backup restored";
+        timer2.Enabled = true;
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -254,6 +302,148 @@ namespace DorvoNo
                     MessageBox.Show("Do not press backspace or delete");
                 }
             }
+        }
+
+        ADOClass ado = new ADOClass();
+        string constr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\Codes\Codes.mdb";
+        const string CodeSQL = "SELECT ID FROM Codes WHERE Lang = ? AND Category = ? AND Code = ?";
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            if (!File.Exists(Application.StartupPath + @"\Codes\Codes.mdb"))
+            {
+                Directory.CreateDirectory(Application.StartupPath + @"\Codes");
+                ado.ExecuteNonQuery("CREATE TABLE Codes (ID INTEGER, Lang VARCHAR(50), Category VARCHAR(50), Code VARCHAR(50))", constr);
+            }
+        }
+
+        /// <summary>
+        /// Puts the values for the next statement's "?" markers into the shared command, in order.
+        /// </summary>
+        private void SetParameters(params object[] values)
+        {
+            ado.cmd.Parameters.Clear();
+            foreach (object value in values)
+                ado.cmd.Parameters.AddWithValue("?", value);
+        }
+
+        private void FillItems(ComboBox box, DataTable table)
+        {
+            box.Items.Clear();
+            foreach (DataRow row in table.Rows)
+                box.Items.Add(row[0].ToString());
+        }
+
+        private void comboBox2_DropDown(object sender, EventArgs e)
+        {
+            SetParameters();
+            FillItems(this.comboBox2, ado.GetDataset("SELECT DISTINCT Lang FROM Codes", constr).Tables[0]);
+        }
+
+        private void comboBox3_DropDown(object sender, EventArgs e)
+        {
+            SetParameters(this.comboBox2.Text);
+            FillItems(this.comboBox3, ado.GetData("SELECT DISTINCT Category FROM Codes WHERE Lang = ?", constr));
+        }
+
+        private void comboBox5_DropDown(object sender, EventArgs e)
+        {
+            SetParameters(this.comboBox2.Text, this.comboBox3.Text);
+            FillItems(this.comboBox5, ado.GetData("SELECT Code FROM Codes WHERE Lang = ? AND Category = ?", constr));
+        }
+
+        /// <summary>
+        /// Marks each empty box and says which are missing; true when any is.
+        /// </summary>
+        private bool Missing()
+        {
+            string missing = "";
+            if (this.comboBox2.Text == "") { this.errorProvider.SetError(this.comboBox2, "Required"); missing += " Language"; }
+            if (this.comboBox3.Text == "") { this.errorProvider.SetError(this.comboBox3, "Required"); missing += " Category"; }
+            if (this.comboBox5.Text == "") { this.errorProvider.SetError(this.comboBox5, "Required"); missing += " Code"; }
+            if (missing == "")
+                return false;
+            this.label14.Text = "Required:" + missing;
+            timer2.Enabled = true;
+            return true;
+        }
+
+        private bool CodeExists()
+        {
+            SetParameters(this.comboBox2.Text, this.comboBox3.Text, this.comboBox5.Text);
+            return ado.recexist(CodeSQL, constr);
+        }
+
+        private string CodeID()
+        {
+            SetParameters(this.comboBox2.Text, this.comboBox3.Text, this.comboBox5.Text);
+            return ado.IDScalar(CodeSQL, constr);
+        }
+
+        /// <summary>
+        /// Marks the code box when the code is not in the catalogue; true when it is not.
+        /// </summary>
+        private bool NotFound()
+        {
+            if (CodeExists())
+                return false;
+            this.errorProvider.SetError(this.comboBox5, "No such code");
+            this.label14.Text = "No such code";
+            timer2.Enabled = true;
+            return true;
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (Missing())
+                return;
+            SetParameters(this.comboBox2.Text);
+            this.lang.Checked = !ado.recexist("SELECT ID FROM Codes WHERE Lang = ?", constr);
+            SetParameters(this.comboBox2.Text, this.comboBox3.Text);
+            this.category.Checked = !ado.recexist("SELECT ID FROM Codes WHERE Lang = ? AND Category = ?", constr);
+            this.code.Checked = !CodeExists();
+            string ID;
+            if (this.code.Checked)
+            {
+                SetParameters();
+                string max = ado.IDScalar("SELECT MAX(ID) FROM Codes", constr);
+                ID = (max == "" ? 1 : int.Parse(max) + 1).ToString();
+                SetParameters(ID, this.comboBox2.Text, this.comboBox3.Text, this.comboBox5.Text);
+                ado.inscode("INSERT INTO Codes (ID, Lang, Category, Code) VALUES (?, ?, ?, ?)", constr);
+            }
+            else
+                ID = CodeID();
+            WriteCode(ID + ".rtf", this.richTextBox1);
+            WriteCommet(ID + ".txt", this.richTextBox2);
+            this.label14.Text = "Saved";
+            timer2.Enabled = true;
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            if (Missing() || NotFound())
+                return;
+            string ID = CodeID();
+            ReadCode(ID + ".rtf", this.richTextBox3);
+            ReadComment(ID + ".txt", this.richTextBox4);
+            this.richTextBox3.Visible = true;
+            this.tabs.SelectedIndex = 2;
+            this.comboBox5.Tag = ID;
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            if (Missing() || NotFound())
+                return;
+            string ID = CodeID();
+            SetParameters(ID);
+            ado.ExecuteNonQuery("DELETE FROM Codes WHERE ID = ?", constr);
+            deletefiles(ID + ".rtf");
+            deletefiles(ID + ".txt");
+            this.comboBox5.Tag = "0";
+            this.richTextBox3.Visible = false;
+            this.label14.Text = "Deleted";
+            timer2.Enabled = true;
         }
     }
 }
