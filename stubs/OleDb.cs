@@ -16,7 +16,6 @@ namespace System.Data.OleDb
 
         public string ConnectionString
         {
-            get { return sqlite == null ? "" : sqlite.ConnectionString; }
             set
             {
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
