@@ -17,8 +17,9 @@ namespace DorvoNo
 
         public void inscode(string SQLStatement, string connectionstring)
         { 
-            // Changing ConnectionString requires a closed connection; this method does not check
-            // first.
+            // Changing ConnectionString requires a closed connection, and a failed statement
+            // elsewhere can leave it open.
+            ConnectionStateus();
             con.ConnectionString=connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -43,6 +44,7 @@ namespace DorvoNo
         {
             
             DataSet fields = new DataSet();
+            ConnectionStateus();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -56,6 +58,7 @@ namespace DorvoNo
         public DataTable GetData(string SQLStatement, string connectionstring)
         {
             DataTable dt = new DataTable();
+            ConnectionStateus();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -70,6 +73,7 @@ namespace DorvoNo
         {
             
             DataTable fields = new DataTable();
+            ConnectionStateus();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -101,9 +105,8 @@ namespace DorvoNo
             cmd.Connection = con;
 
             con.Open();
-            // ExecuteScalar returns null when the query yields no rows, so ToString throws here; a
-            // DBNull first column comes back as an empty string.
-            identity = cmd.ExecuteScalar().ToString();
+            // No row (null) and a DBNull first column both come back as an empty string.
+            identity = System.Convert.ToString(cmd.ExecuteScalar());
             con.Close();
             return  identity;
 

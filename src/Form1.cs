@@ -82,16 +82,18 @@ namespace DorvoNo
         string[] files = System.IO.Directory.GetDirectories(FilesPath);
         return files;
     }
-    private void copyfiles()
+    private bool copyfiles()
     {
 
         // The backup path is listed as a folder. Its first subfolder is searched first, then the
-        // first subfolder below that, up to 100 levels, until one holds a Codes folder.
+        // first subfolder below that, up to 100 levels, until one holds a Codes folder. False when
+        // none does.
         String[] directory = GetURL(Application.StartupPath  + @"\backup.zip");
-        for (i=0; i<100;i++)
+        for (i=0; i<100 && directory.Length > 0;i++)
         {
             if (System.IO.Directory.Exists(directory[0] + @"\Codes"))
             {
+                Directory.CreateDirectory(Application.StartupPath + @"\Codes");
                 string[] files = System.IO.Directory.GetFiles(directory[0] + @"\Codes");
                 for (int j = 0; j < files.Length; j++)
                 {
@@ -101,13 +103,14 @@ namespace DorvoNo
                     System.IO.File.Copy(files[j], Application.StartupPath + @"\Codes\" + fileinfo.Name, true);
 
                 }
-                break;
+                return true;
             }
             else
             {
                 directory = GetURL(directory[0]);
             }
         }
+        return false;
     }
 
     private void restoreToolStripMenuItem_Click(object sender, EventArgs e)
@@ -119,8 +122,7 @@ namespace DorvoNo
         if (Directory.Exists(Application.StartupPath + @"\backup.zip"))
             Directory.Delete(Application.StartupPath + @"\backup.zip", true);
         ZipFile.ExtractToDirectory(dialog.FileName, Application.StartupPath + @"\backup.zip");
-        copyfiles();
-        this.label14.Text = "Backup restored";
+        this.label14.Text = copyfiles() ? "Backup restored" : "No Codes folder in the backup";
         timer2.Enabled = true;
     }
 

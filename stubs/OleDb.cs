@@ -18,6 +18,8 @@ namespace System.Data.OleDb
         {
             set
             {
+                if (State == ConnectionState.Open)
+                    throw new InvalidOperationException("The connection is open.");
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
                 builder.ConnectionString = value;
                 string file = builder["Data Source"].ToString().Replace('\\', Path.DirectorySeparatorChar);

@@ -34,9 +34,9 @@ public class Form1Tests : IDisposable
         return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 
-    void Call(string name, params object[] args)
+    object Call(string name, params object[] args)
     {
-        typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        return typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
     }
 
     void Names(string lang, string category, string code)
@@ -150,6 +150,28 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
+    public void AFailedStatementLeavesTheCatalogueUsableAndNoMatchGivesNoId()
+    {
+        ADOClass ado = Get<ADOClass>("ado");
+        string constr = Get<string>("constr");
+        Action fail = () =>
+        {
+            ado.cmd.Parameters.Clear();
+            Assert.ThrowsAny<Exception>(() => ado.inscode("INSERT INTO Nothing VALUES (1)", constr));
+        };
+        fail();
+        Save("SQL", "Queries", "All names", "select Name from T", "");
+        fail();
+        Assert.Equal(new[] { "SQL" }, DropDown("comboBox2"));
+        fail();
+        Assert.Equal(new[] { "Queries" }, DropDown("comboBox3"));
+        fail();
+        ado.inscode("DELETE FROM Codes WHERE ID = 0", constr);
+        Assert.Equal("", ado.IDScalar("SELECT ID FROM Codes WHERE ID = 0", constr));
+        Assert.Equal(new[] { "1|SQL|Queries|All names" }, Rows());
+    }
+
+    [Fact]
     public void SqlColoursKeywordsPunctuationAndComments()
     {
         Save("SQL", "Queries", "All names", "select Name, \"x\" from T where (ID = 1) -- all select\nselection", "");
@@ -182,8 +204,14 @@ public class Form1Tests : IDisposable
         File.WriteAllText(Path.Combine(backup, "net48", "Codes", "2.txt"), "only in the backup");
         File.WriteAllText(Path.Combine(codes, "1.txt"), "local");
 
-        Call("copyfiles");
+        Assert.Equal(true, Call("copyfiles"));
         Assert.Equal("from the backup", File.ReadAllText(Path.Combine(codes, "1.txt")));
         Assert.Equal("only in the backup", File.ReadAllText(Path.Combine(codes, "2.txt")));
+
+        Directory.Delete(codes, true);
+        Assert.Equal(true, Call("copyfiles"));
+        Assert.True(File.Exists(Path.Combine(codes, "2.txt")));
+        Directory.Delete(Path.Combine(backup, "net48"), true);
+        Assert.Equal(false, Call("copyfiles"));
     }
 }
