@@ -19,7 +19,7 @@ namespace DorvoNo
         { 
             // Changing ConnectionString requires a closed connection, and a failed statement
             // elsewhere can leave it open.
-            ConnectionStateus();
+            CloseConnection();
             con.ConnectionString=connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -32,7 +32,7 @@ namespace DorvoNo
         /// Closes the shared connection only if a previous call left it open, so the next Open does
         /// not fail on an already open connection.
         /// </summary>
-        public void ConnectionStateus()
+        public void CloseConnection()
        {
             if(con.State == ConnectionState.Open)
             {
@@ -44,7 +44,7 @@ namespace DorvoNo
         {
             
             DataSet fields = new DataSet();
-            ConnectionStateus();
+            CloseConnection();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -58,7 +58,7 @@ namespace DorvoNo
         public DataTable GetData(string SQLStatement, string connectionstring)
         {
             DataTable dt = new DataTable();
-            ConnectionStateus();
+            CloseConnection();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -73,7 +73,7 @@ namespace DorvoNo
         {
             
             DataTable fields = new DataTable();
-            ConnectionStateus();
+            CloseConnection();
             con.ConnectionString = connectionstring;
             cmd.CommandText = SQLStatement;
             cmd.CommandType = CommandType.Text;
@@ -96,7 +96,7 @@ namespace DorvoNo
         public string IDScalar(string SQLStatement, string connectionstring)
         {
             string identity;
-            ConnectionStateus(); 
+            CloseConnection(); 
             con.Close();
             con.ConnectionString = connectionstring;
 
@@ -113,7 +113,7 @@ namespace DorvoNo
         }
         public void ExecuteNonQuery(string SQLStatement, string connectionstring)
         {
-            ConnectionStateus(); 
+            CloseConnection(); 
             con.ConnectionString = connectionstring;
             cmd.CommandText =SQLStatement;
 

@@ -77,7 +77,7 @@ namespace DorvoNo
             System.Diagnostics.Process.Start("Code Warehouse.chm");
         }
 
-    private string[] GetURL(String FilesPath)
+    private string[] GetSubfolders(String FilesPath)
     {
         string[] files = System.IO.Directory.GetDirectories(FilesPath);
         return files;
@@ -88,7 +88,7 @@ namespace DorvoNo
         // The backup path is listed as a folder. Its first subfolder is searched first, then the
         // first subfolder below that, up to 100 levels, until one holds a Codes folder. False when
         // none does.
-        String[] directory = GetURL(Application.StartupPath  + @"\backup.zip");
+        String[] directory = GetSubfolders(Application.StartupPath  + @"\backup.zip");
         for (i=0; i<100 && directory.Length > 0;i++)
         {
             if (System.IO.Directory.Exists(directory[0] + @"\Codes"))
@@ -107,7 +107,7 @@ namespace DorvoNo
             }
             else
             {
-                directory = GetURL(directory[0]);
+                directory = GetSubfolders(directory[0]);
             }
         }
         return false;
@@ -212,7 +212,7 @@ namespace DorvoNo
         File.Delete(Application.StartupPath + @"\Codes\" + filename);
     }
 
-            private void WriteCommet(string filename, RichTextBox rtftextbox)
+            private void WriteComment(string filename, RichTextBox rtftextbox)
             {
                 if (!Directory.Exists(Application.StartupPath + @"\Codes"))
                 {
@@ -416,7 +416,7 @@ namespace DorvoNo
             else
                 ID = CodeID();
             WriteCode(ID + ".rtf", this.richTextBox1);
-            WriteCommet(ID + ".txt", this.richTextBox2);
+            WriteComment(ID + ".txt", this.richTextBox2);
             this.label14.Text = "Saved";
             timer2.Enabled = true;
         }
