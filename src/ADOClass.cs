@@ -97,7 +97,6 @@ namespace DorvoNo
         {
             string identity;
             CloseConnection(); 
-            con.Close();
             con.ConnectionString = connectionstring;
 
             cmd.CommandText = SQLStatement;

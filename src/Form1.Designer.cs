@@ -423,6 +423,5 @@ namespace DorvoNo
         private System.Windows.Forms.RichTextBox richTextBox4;
         private System.Windows.Forms.ErrorProvider errorProvider;
         private System.Windows.Forms.Timer timer2;
-        private int i;
     }
 }

@@ -25,10 +25,9 @@ namespace DorvoNo
                     // marker, and "--" comment markers are coloured after everything else.
                     for (int i = 0; i < SQLkeywords.Length; i++)
                     {
-                         string keyword = SQLkeywords[i];
-                         ColorKeyWords(keyword, this.richTextBox3);
+                         ColorKeyWords(SQLkeywords[i], this.richTextBox3);
                     }
-                    ColorSpecialcharacters('"'.ToString(),this.richTextBox3);
+                    ColorSpecialcharacters("\"",this.richTextBox3);
                     ColorSpecialcharacters (",",this.richTextBox3);
                     ColorSpecialcharacters("`",this.richTextBox3);
                     ColorSpecialcharacters("(",this.richTextBox3);
@@ -79,8 +78,7 @@ namespace DorvoNo
 
     private string[] GetSubfolders(String FilesPath)
     {
-        string[] files = System.IO.Directory.GetDirectories(FilesPath);
-        return files;
+        return System.IO.Directory.GetDirectories(FilesPath);
     }
     private bool copyfiles()
     {
@@ -89,7 +87,7 @@ namespace DorvoNo
         // first subfolder below that, up to 100 levels, until one holds a Codes folder. False when
         // none does.
         String[] directory = GetSubfolders(Application.StartupPath  + @"\backup.zip");
-        for (i=0; i<100 && directory.Length > 0;i++)
+        for (int i=0; i<100 && directory.Length > 0;i++)
         {
             if (System.IO.Directory.Exists(directory[0] + @"\Codes"))
             {
