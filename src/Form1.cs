@@ -267,9 +267,8 @@ namespace DorvoNo
 
         private void comboBox2_KeyDown(object sender, KeyEventArgs e)
         {
-            int a = e.KeyValue;
-            // Key values 8 and 46 are Backspace and Delete. This box blocks them at all times.
-            if (a == 8 || a == 46)
+            // This box blocks Backspace and Delete at all times.
+            if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
             {
                 e.Handled = true;
                 MessageBox.Show("Do not press backspace or delete");
@@ -278,12 +277,11 @@ namespace DorvoNo
 
         private void comboBox3_KeyDown(object sender, KeyEventArgs e)
         {
-            int a = e.KeyValue;
             // comboBox5.Tag must be set before keys reach this box. A Tag of "0" lets deletion
             // through.
             if (this.comboBox5.Tag.ToString() != "0")
             {
-                if (a == 8 || a == 46)
+                if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
                 {
                     e.Handled = true;
                     MessageBox.Show("Do not press backspace or delete");
@@ -293,10 +291,9 @@ namespace DorvoNo
 
         private void comboBox5_KeyDown(object sender, KeyEventArgs e)
         {
-            int a = e.KeyValue;
             if (this.comboBox5.Tag.ToString() != "0")
             {
-                if (a == 8 || a == 46)
+                if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
                 {
                     e.Handled = true;
                     MessageBox.Show("Do not press backspace or delete");
